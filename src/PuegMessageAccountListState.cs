@@ -33,6 +33,15 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
 
     private delegate void FinishedDelegate();
 
+    public PuegMessageAccountListState(PuegMessageAccountController controller, TVPuegMessageAccountListFrame frame)
+        : base(controller, frame.Grid)
+    {
+        mFrame = frame;
+        mController = controller;
+        mListDisplayStringListForFilter = new ListDisplayOfEmployeeEnumStringList();
+        mFrame.ListDisplayForFilterVComboBox.VItems = mListDisplayStringListForFilter;
+    }
+
     private void Clean()
     {
         IDisposable disposable = mException as IDisposable;
@@ -275,6 +284,7 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
         if (cb != null)
         {
             cb.EventFinish += HandleFinished;
+            cb.EventException += CallbackListener1Exception;
         }
         EEEmploymentCallback result = cb;
         return result;

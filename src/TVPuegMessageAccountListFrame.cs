@@ -3,15 +3,11 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Windows.Forms;
 
-using AppliIndependent;
 using VarCom10;
 using PAppli;
 using BaseWrapper;
 using PersonnelWrapper;
-using PGlobalBosBase;
 using PGlobalBos;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
-using PDecisions;
 using PersonnelBosEEWrapper;
 
 namespace VPuegMessageAccount
