@@ -31,7 +31,7 @@ public readonly struct VDate
 
     private readonly DateTime? mDate;
 
-    public VDate(DateTime date)
+    private VDate(DateTime date)
     {
         mDate = date.Date;
     }

@@ -42,7 +42,7 @@ public class PPrintHelper
 
     public void ChangeReportExportFormat(ReportExportFormatEnum format) => mFormat = format;
 
-    public static string GetTextFile() =>
+    private static string GetTextFile() =>
         Path.Combine(Environment.GetEnvironmentVariable("PUEG_PRINT_DIR") ?? Path.GetTempPath(), "PuegProtokoll.txt");
 
     public void Print(VPrintCallback report)
@@ -206,18 +206,15 @@ public abstract class PCallbackListState<TBo, TCallback, TData> : PState, IVGrid
     /// </summary>
     public virtual void Finished()
     {
-        if (mCallback != null)
+        TBo bo;
+        while ((bo = PopFront(mCallback)) != null)
         {
-            TBo bo;
-            while ((bo = PopFront(mCallback)) != null)
-            {
-                mBos.Add(bo);
-                mGrid.Rows.Add();
-                SetSelected(mBos.Count - 1);
-                FillData();
-            }
-            mCallback = null;
+            mBos.Add(bo);
+            mGrid.Rows.Add();
+            SetSelected(mBos.Count - 1);
+            FillData();
         }
+        mCallback = null;
         SetmPos();
         mLoadGuard?.Dispose();
         mLoadGuard = null;

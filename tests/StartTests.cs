@@ -1,5 +1,8 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using PAppli;
+using VarCom10;
 using VPuegMessageAccount;
 using Xunit;
 
@@ -81,15 +84,26 @@ public class StartTests
     [Fact]
     public void ClosingTheWindowEndsTheProgram()
     {
-        Form document = null;
-        void Close(object sender, System.EventArgs e)
+        var messages = new List<string>();
+        TVMessageDialog.Answer = (text, icon, buttons) =>
         {
-            Application.Idle -= Close;
-            document = Application.OpenForms.Cast<Form>().Last();
-            document.Close();
-        }
-        Application.Idle += Close;
+            messages.Add(text);
+            return DialogResult.OK;
+        };
+        Form document = null;
+        using var timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            if (document == null)
+            {
+                document = Application.OpenForms.OfType<TPDocument>().FirstOrDefault(f => f.Visible);
+                document?.Close();
+            }
+        };
+        timer.Start();
         Program.Main();
+        TVMessageDialog.Answer = null;
         Assert.True(document.IsDisposed);
+        Assert.Empty(messages);
     }
 }
