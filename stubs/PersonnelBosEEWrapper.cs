@@ -40,8 +40,10 @@ public class EEEmployment
 
     public string GetObjectID() => mFields["oid"];
 
+    private static IEnumerable<EEEmployment> ReadAll() => SampleData.Read("employments.csv").Select(r => new EEEmployment(r));
+
     public static List<EEEmployment> GetEEEmployments(string oidCompany) =>
-        SampleData.Read("employments.csv").Select(r => new EEEmployment(r)).Where(e => e.Get("company") == oidCompany).ToList();
+        ReadAll().Where(e => e.Get("company") == oidCompany).ToList();
 
     /// <summary>
     /// A callback that reads, once started, the employments that match any of the filters, in the
@@ -53,8 +55,7 @@ public class EEEmployment
         return new EEEmploymentCallback(() =>
         {
             VDate today = VDate.Today();
-            IEnumerable<EEEmployment> result = SampleData.Read("employments.csv").Select(r => new EEEmployment(r))
-                .Where(e => filters.Any(f => f.Matches(e, today)));
+            IEnumerable<EEEmployment> result = ReadAll().Where(e => filters.Any(f => f.Matches(e, today)));
             foreach (string column in columns.Reverse())
             {
                 result = result.OrderBy(e => e.Get(column), SortComparer);
