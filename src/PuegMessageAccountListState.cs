@@ -227,7 +227,10 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
         var num2 = mGrid.CellToDataRowIndex(e.RowIndex);
         if (num == 1 && mGrid.IsRowIndexValid(num2) && (mBos != null) && (mBos.Count > 0))
         {
-            PHelper.MarkWithDrawalEE(e, new EmployeeShort(GetPos(num2).GetRoot()), mGrid);
+            using (EmployeeShort employeeShort = new EmployeeShort(GetPos(num2).GetRoot()))
+            {
+                PHelper.MarkWithDrawalEE(e, employeeShort, mGrid);
+            }
         }
     }
 
