@@ -55,8 +55,7 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
 
     public override TVTranslator GetTranslator()
     {
-        TVTranslator listTranslator = mFrame.ListTranslator;
-        return listTranslator;
+        return mFrame.ListTranslator;
     }
 
     public override void Initialize()
@@ -129,8 +128,7 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
 
     public override string GetId()
     {
-        string stateId = STATE_ID;
-        return stateId;
+        return STATE_ID;
     }
 
     public override void UpdateActions()
@@ -141,15 +139,13 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
     public override bool SetSelected(int pos)
     {
         mPos = pos;
-        bool result = true;
-        return result;
+        return true;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     public override bool IsCompanySelectable()
     {
-        bool result = true;
-        return result;
+        return true;
     }
 
     public override VCellFormatter GridGetCellFormatter(int col, int row)
@@ -241,8 +237,7 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
     [return: MarshalAs(UnmanagedType.U1)]
     public override bool IsReloadable()
     {
-        var flag = mFrame.SpecialCaseComboBox.SelectedIndex > 0;
-        return flag;
+        return mFrame.SpecialCaseComboBox.SelectedIndex > 0;
     }
 
     /// <summary>
@@ -280,7 +275,7 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
         }
         finally
         {
-            ((IDisposable)sortierung)?.Dispose();
+            sortierung?.Dispose();
         }
         // HandleFinished is attached only when a callback is returned. With null, Finished is not
         // reached through this handler.
@@ -289,8 +284,7 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
             cb.EventFinish += HandleFinished;
             cb.EventException += CallbackListener1Exception;
         }
-        EEEmploymentCallback result = cb;
-        return result;
+        return cb;
     }
 
     /// <summary>
@@ -346,8 +340,7 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
         {
             throw new InternalException();
         }
-        EEEmployment result = base.PopFront(cb);
-        return result;
+        return base.PopFront(cb);
     }
 
     public void CallbackListener1Exception(VException ex)
@@ -380,8 +373,7 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
     {
         using (VWaitCursor vWaitCursor = new VWaitCursor())
         {
-            List<string> list = null;
-            list = new List<string>();
+            List<string> list = new List<string>();
             for (var i = 0; i < mGrid.GetRowCount(); i++)
             {
                 if (mGrid.GetCellValueAsBool(0, i))
@@ -396,16 +388,14 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
             {
                 if (mFrame.FromDateVDateField.Text.Trim().Length == 0 || mFrame.UntilDateVDateField.Text.Trim().Length == 0)
                 {
-                    DialogResult dialogResult = TVMessageDialog.MessageDlg("Bei der Historienabfrage sind ab-Datum und bis-Datum zu belegen", MessageBoxIcon.Hand, MessageBoxButtons.OK, 0);
-                    if (dialogResult == DialogResult.OK)
+                    if (TVMessageDialog.MessageDlg("Bei der Historienabfrage sind ab-Datum und bis-Datum zu belegen", MessageBoxIcon.Hand, MessageBoxButtons.OK, 0) == DialogResult.OK)
                     {
                         return null;
                     }
                 }
                 if (list.Count == 0)
                 {
-                    DialogResult dialogResult2 = TVMessageDialog.MessageDlg("Es wurden keine Mitarbeiter ausgewählt. Wollen Sie eine Historienanfrage für alle Mitarbeiter der ausgewählten Firma erzeugen?", MessageBoxIcon.Question, MessageBoxButtons.YesNo, 0);
-                    if (dialogResult2 == DialogResult.No)
+                    if (TVMessageDialog.MessageDlg("Es wurden keine Mitarbeiter ausgewählt. Wollen Sie eine Historienanfrage für alle Mitarbeiter der ausgewählten Firma erzeugen?", MessageBoxIcon.Question, MessageBoxButtons.YesNo, 0) == DialogResult.No)
                     {
                         return null;
                     }
@@ -415,8 +405,7 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
             // printed.
             try
             {
-                VPrintCallback result = PReportsWrapper.Pueg.CreatePuegData(mController.GetCurrentCompany().ObjectID, mFrame.FromDateVDateField.GetVDate(), mFrame.UntilDateVDateField.GetVDate(), list, mFrame.AdvancedProtocolVCheckBox.Checked);
-                return result;
+                return PReportsWrapper.Pueg.CreatePuegData(mController.GetCurrentCompany().ObjectID, mFrame.FromDateVDateField.GetVDate(), mFrame.UntilDateVDateField.GetVDate(), list, mFrame.AdvancedProtocolVCheckBox.Checked);
             }
             catch (VException ex)
             {
@@ -432,23 +421,13 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
     [return: MarshalAs(UnmanagedType.U1)]
     public override bool IsPrintable()
     {
-        bool result;
-        if (IsPrintStopActionEnabled())
-        {
-            result = false;
-        }
-        else
-        {
-            result = true;
-        }
-        return result;
+        return !IsPrintStopActionEnabled();
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     public override bool IsSaveable()
     {
-        bool result = false;
-        return result;
+        return false;
     }
 
     /// <summary>
@@ -583,10 +562,8 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
     /// </summary>
     private List<EEEmploymentFilter> GetFilter()
     {
-        EEEmploymentFilter eEEmploymentFilter = null;
-        List<EEEmploymentFilter> result = null;
-        result = new List<EEEmploymentFilter>();
-        eEEmploymentFilter = new EEEmploymentFilter();
+        List<EEEmploymentFilter> result = new List<EEEmploymentFilter>();
+        EEEmploymentFilter eEEmploymentFilter = new EEEmploymentFilter();
         eEEmploymentFilter.SetOidPCompany(mController.GetCurrentCompany().ObjectID);
         if (mFrame.PersNumberVNumberField.Text.Length > 0)
         {
@@ -643,7 +620,6 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
             eEEmploymentFilter.SetListDisplayOfEmployeeEnum(mListDisplayStringListForFilter.GetEnum(mFrame.ListDisplayForFilterVComboBox.SelectedIndex));
         }
         result.Add(eEEmploymentFilter);
-        List<EEEmploymentFilter> result2 = result;
-        return result2;
+        return result;
     }
 }
