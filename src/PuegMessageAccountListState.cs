@@ -75,50 +75,19 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
     /// </summary>
     public override void FillData()
     {
-        EmployeeShort employeeShort = null;
-        Guard guar = null;
-        EEEmployment e3 = null;
         mGrid.EditorMode = false;
         if (IsValid())
         {
-            bool flag = false;
-            Guard guard = new Guard(mDocumentController);
-            try
+            using (Guard guard = new Guard(mDocumentController))
+            using (EmployeeShort employeeShort = new EmployeeShort(GetSelected().GetRoot()))
             {
-                guar = guard;
-                var selected = GetSelected();
-                e3 = selected;
-                EmployeeShort employeeShort2 = new EmployeeShort(selected.GetRoot());
-                bool flag2 = false;
-                try
-                {
-                    employeeShort = employeeShort2;
-                    mGrid.SetCellValue(0, mPos, false);
-                    mGrid.SetCellValue(1, mPos, employeeShort.GetPersonnelNumber());
-                    mGrid.SetCellValue(2, mPos, employeeShort.GetSurname() + ", " + employeeShort.GetFirstname());
-                    mGrid.SetCellValue(3, mPos, employeeShort.GetJournalizedUntil());
-                    mGrid.SetCellValue(4, mPos, employeeShort.GetDateOfEntry());
-                    mGrid.SetCellValue(5, mPos, employeeShort.GetDateOfWithDrawal());
-                    flag2 = true;
-                }
-                finally
-                {
-                    if (!flag2)
-                    {
-                        ((IDisposable)employeeShort2)?.Dispose();
-                    }
-                }
-                ((IDisposable)employeeShort2)?.Dispose();
-                flag = true;
+                mGrid.SetCellValue(0, mPos, false);
+                mGrid.SetCellValue(1, mPos, employeeShort.GetPersonnelNumber());
+                mGrid.SetCellValue(2, mPos, employeeShort.GetSurname() + ", " + employeeShort.GetFirstname());
+                mGrid.SetCellValue(3, mPos, employeeShort.GetJournalizedUntil());
+                mGrid.SetCellValue(4, mPos, employeeShort.GetDateOfEntry());
+                mGrid.SetCellValue(5, mPos, employeeShort.GetDateOfWithDrawal());
             }
-            finally
-            {
-                if (!flag)
-                {
-                    ((IDisposable)guard)?.Dispose();
-                }
-            }
-            ((IDisposable)guard)?.Dispose();
         }
     }
 
