@@ -188,11 +188,11 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
     /// </summary>
     public void GridDrawCell(DataGridViewCellPaintingEventArgs e)
     {
-        var num = mGrid.CellToDataColumnIndex(e.ColumnIndex);
-        var num2 = mGrid.CellToDataRowIndex(e.RowIndex);
-        if (num == 1 && mGrid.IsRowIndexValid(num2) && (mBos != null) && (mBos.Count > 0))
+        var col = mGrid.CellToDataColumnIndex(e.ColumnIndex);
+        var row = mGrid.CellToDataRowIndex(e.RowIndex);
+        if (col == 1 && mGrid.IsRowIndexValid(row) && (mBos != null) && (mBos.Count > 0))
         {
-            using (EmployeeShort employeeShort = new EmployeeShort(GetPos(num2).GetRoot()))
+            using (EmployeeShort employeeShort = new EmployeeShort(GetPos(row).GetRoot()))
             {
                 PHelper.MarkWithDrawalEE(e, employeeShort, mGrid);
             }
@@ -223,16 +223,16 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
         }
         mException = null;
         Sortierung sortierung = default;
-        int num;
+        int maxHits;
         try
         {
             // The hit limit comes from the system options. If reading them throws a VException,
             // 1000 is used instead.
-            num = SystemOptions.GetSystemOptions().GetMaxHitsForCallback();
+            maxHits = SystemOptions.GetSystemOptions().GetMaxHitsForCallback();
         }
         catch (VException)
         {
-            num = 1000;
+            maxHits = 1000;
         }
         PuegMessageAccountController.GetSortierung(ref sortierung);
         // The sort object is disposed as soon as the callback is created, even if that creation
@@ -240,7 +240,7 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
         EEEmploymentCallback cb;
         try
         {
-            cb = EEEmployment.GetActiveEEEmploymentsCB(GetFilter(), sortierung, num);
+            cb = EEEmployment.GetActiveEEEmploymentsCB(GetFilter(), sortierung, maxHits);
         }
         finally
         {
@@ -251,20 +251,20 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
         if (cb != null)
         {
             cb.EventFinish += HandleFinished;
-            cb.EventException += CallbackListener1Exception;
+            cb.EventException += HandleCallbackException;
         }
         return cb;
     }
 
     /// <summary>
-    /// With A_0 false only the base class is disposed, so Clean is skipped and the frame and grid
-    /// are not touched. With A_0 true Clean runs first, and base.Dispose(true) still runs if Clean
+    /// With disposing false only the base class is disposed, so Clean is skipped and the frame and grid
+    /// are not touched. With disposing true Clean runs first, and base.Dispose(true) still runs if Clean
     /// throws.
     /// </summary>
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+    protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        if (!A_0)
+        if (!disposing)
         {
             base.Dispose(false);
             return;
@@ -312,7 +312,7 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
         return base.PopFront(cb);
     }
 
-    public void CallbackListener1Exception(VException ex)
+    public void HandleCallbackException(VException ex)
     {
         mDocumentController.ShowException(ex);
         IDisposable disposable = ex as IDisposable;
@@ -478,8 +478,8 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
     public void SpecialCaseComboBoxChange()
     {
         ClearBos();
-        bool flag = mFrame.SpecialCaseComboBox.SelectedIndex == 1;
-        if (mFrame.SpecialCaseComboBox.SelectedIndex == 1)
+        bool isHistoryQuery = mFrame.SpecialCaseComboBox.SelectedIndex == 1;
+        if (isHistoryQuery)
         {
             mFrame.TopVPanel.Height = 160;
         }
@@ -490,8 +490,8 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
             mFrame.MoreFilterVCheckBox.Checked = false;
             mFrame.EmployeeExtendedFilterPanel.ClearFilterFields();
         }
-        mFrame.FromDateVDateField.Enabled = flag;
-        mFrame.UntilDateVDateField.Enabled = flag;
+        mFrame.FromDateVDateField.Enabled = isHistoryQuery;
+        mFrame.UntilDateVDateField.Enabled = isHistoryQuery;
         ReverseSelectionActionCheck();
     }
 
@@ -520,7 +520,7 @@ public class PuegMessageAccountListState : PCallbackListState<EEEmployment, EEEm
     /// The callback raises EventFinish outside the UI thread, so Finished is marshalled onto the
     /// document's thread before it touches controls.
     /// </summary>
-    private void HandleFinished(int A_0)
+    private void HandleFinished(int count)
     {
         mController.GetVDocument().Invoke((FinishedDelegate)Finished);
     }
